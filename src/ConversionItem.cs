@@ -8,6 +8,7 @@ internal partial class ConversionItem
 	private string fileName = string.Empty;
 	private string convertedFileName = string.Empty;
 	private string statusText = string.Empty;
+	private ConversionStatus status;
 	/// <summary>
 	/// FileName is the identity ConversionTable uses to replace and remove rows.
 	/// </summary>
@@ -52,7 +53,7 @@ internal partial class ConversionItem
 		}
 	}
 
-	public ConversionState Status
+	public ConversionStatus Status
 	{
 		get
 		{

@@ -48,6 +48,50 @@ internal class ConversionTable : TableModel, System.Collections.Generic.IEnumera
 	{
 		return this.items.Count;
 	}
+	public override object GetValueForCell(int col, int row)
+	{
+		ConversionItem item = this.items[row];
+		switch (col)
+		{
+		case 0:
+			return item.IsSelected;
+		case 1:
+			return item.Status;
+		case 2:
+			return item.FileName;
+		case 3:
+			return item.ConvertedFileName;
+		default:
+			return null;
+		}
+	}
+	/// <summary>
+	/// Column 0 shows the header image on rows marked for the password; column 1 shows the image of
+	/// the row's status.
+	/// </summary>
+	public override System.Drawing.Image GetImageForCell(int col, int row)
+	{
+		ConversionItem item = this.items[row];
+		if (col == 0)
+		{
+			return item.IsSelected ? ConversionTable.headerImage : null;
+		}
+		if (col != 1)
+		{
+			return null;
+		}
+		switch (item.Status)
+		{
+		case ConversionStatus.Ready:
+			return ConversionTable.firstStatusImage;
+		case ConversionStatus.Converted:
+			return ConversionTable.secondStatusImage;
+		case ConversionStatus.Error:
+			return ConversionTable.thirdStatusImage;
+		default:
+			return ConversionTable.fourthStatusImage;
+		}
+	}
 	/// <summary>
 	/// Items are matched by exact, case-sensitive FileName. A replacement keeps its position and
 	/// raises no event, so the table is not re-sorted; only an addition fires.
@@ -73,7 +117,7 @@ internal class ConversionTable : TableModel, System.Collections.Generic.IEnumera
 	{
 		this.sortColumn = col;
 		this.sortAscending = ascending;
-		if (!ascending)
+		if (ascending)
 		{
 			switch (col)
 			{

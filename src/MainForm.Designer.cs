@@ -495,6 +495,7 @@ partial class MainForm
         m_chkNewFolder_CheckedChanged(null, null);
 
         m_tableFiles.SelectionChanged += m_tableFiles_SelectionChanged;
+        m_tableFiles.CellClick += m_tableFiles_CellClick;
 
         // force selection to it's update
         m_tableFiles_SelectionChanged(null, null);

@@ -296,4 +296,134 @@ internal partial class MainForm : Form
     {
         EnableConvertIfRequired();
     }
+
+    /// <summary>
+    /// Check a file and add it to the table, or replace its row when it is there already. A file
+    /// that cannot be converted is added with the reason in its status text.
+    /// </summary>
+    private void AddFile(string fileName)
+    {
+        var item = new ConversionItem(fileName);
+        var error = string.Empty;
+        switch (SqbFile.CheckSqbFile(fileName, out error))
+        {
+            case SqbFile.SqbFileType.Valid:
+                break;
+            case SqbFile.SqbFileType.FileNotFound:
+                item.StatusText = "The file was not found.";
+                break;
+            case SqbFile.SqbFileType.ReadError:
+                item.StatusText = "The file could not be read: " + error;
+                break;
+            case SqbFile.SqbFileType.NotSqbFile:
+                item.StatusText = "The file is not a .sqb backup file.";
+                break;
+            case SqbFile.SqbFileType.NewerVersion:
+                item.StatusText = "The file was made by a newer version and cannot be converted.";
+                break;
+            default:
+                item.StatusText = "The file's format is not supported.";
+                break;
+        }
+        if (item.StatusText.Length > 0)
+        {
+            item.Status = ConversionStatus.CannotConvert;
+        }
+        m_filenames.AddOrReplace(item);
+        m_tableFiles.Invalidate();
+    }
+
+    /// <summary>
+    /// Convert is enabled when there are files and the options give a target for them: a .sqb
+    /// target needs a new extension or a new folder, and a new folder needs its name.
+    /// </summary>
+    private void EnableConvertIfRequired()
+    {
+        var enable = !m_busy && m_filenames.GetRowCount() > 0;
+        if (m_comboConvert.SelectedIndex == 1 && !m_chkAppendExt.Checked && !m_chkNewFolder.Checked)
+        {
+            enable = false;
+        }
+        if (m_chkNewFolder.Checked && m_textOutputFolder.Text.Length == 0)
+        {
+            enable = false;
+        }
+        m_btnConvert.Enabled = enable;
+    }
+
+    /// <summary>
+    /// The target format has changed.
+    /// </summary>
+    private void m_comboConvert_SelectedIndexChanged(object sender, EventArgs e)
+    {
+        EnableConvertIfRequired();
+    }
+
+    /// <summary>
+    /// Ask the table to remove the converted rows.
+    /// </summary>
+    private void m_btnRemoveProcessed_Click(object sender, EventArgs e)
+    {
+        IList<ConversionItem> processed = new List<ConversionItem>();
+
+        foreach (ConversionItem item in m_filenames)
+        {
+            if (item.Status == ConversionStatus.Converted)
+            {
+                processed.Add(item);
+            }
+        }
+        m_filenames.RemoveItems(processed);
+    }
+
+    /// <summary>
+    /// A click in column 0 marks the row for the password, or unmarks it.
+    /// </summary>
+    private void m_tableFiles_CellClick(object sender, DataGridViewCellEventArgs e)
+    {
+        if (e.ColumnIndex != 0 || e.RowIndex < 0)
+        {
+            return;
+        }
+        var item = m_filenames.GetRow(e.RowIndex);
+        item.IsSelected = !item.IsSelected;
+        m_tableFiles.InvalidateRow(e.RowIndex);
+    }
+
+    /// <summary>
+    /// Convert the files not yet converted on a background thread while the progress dialog is
+    /// shown. Cancel stops the thread; the rows keep what was done.
+    /// </summary>
+    private void m_btnConvert_Click(object sender, EventArgs e)
+    {
+        IList<ConversionItem> filesToDo = new List<ConversionItem>();
+
+        foreach (ConversionItem item in m_filenames)
+        {
+            if (item.Status == ConversionStatus.Ready || item.Status == ConversionStatus.Error)
+            {
+                filesToDo.Add(item);
+            }
+        }
+
+        var dia = new SQBConverterGUI.ProgressDialog();
+        dia.ProgressBar.Maximum = filesToDo.Count;
+        var toSqb = m_comboConvert.SelectedIndex == 1;
+        var newFolder = m_chkNewFolder.Checked;
+        var appendExt = m_chkAppendExt.Checked;
+        var overWrite = m_chkOverwrite.Checked;
+        var folder = m_textOutputFolder.Text;
+        var pass = m_txtPassword.Text;
+        var thread = new Thread(() => ConvertFiles(filesToDo, dia, toSqb, newFolder, appendExt, overWrite, folder, pass));
+
+        m_busy = true;
+        thread.Start();
+        if (dia.ShowDialog(this) == DialogResult.Cancel && thread.IsAlive)
+        {
+            thread.Abort();
+        }
+        m_busy = false;
+        m_tableFiles.Invalidate();
+        EnableConvertIfRequired();
+    }
 }
