@@ -4,11 +4,8 @@
 internal struct ColumnDescriptor
 {
 	/// <summary>
-	/// A text column, showing GetValueForCell.
-	/// </summary>
-	public const int TextColumn = 0;
-	/// <summary>
-	/// An image column, showing GetImageForCell.
+	/// The kind of an image column, showing GetImageForCell; the default, 0, is a text column showing
+	/// GetValueForCell.
 	/// </summary>
 	public const int ImageColumn = 1;
 
