@@ -89,6 +89,7 @@ internal class FileGrid : DataGridView
         {
             e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
             e.Handled = true;
+            return;
         }
         if (e.RowIndex != -1 || e.ColumnIndex < 0 || m_headerImages[e.ColumnIndex] == null)
         {
