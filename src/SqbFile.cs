@@ -15,17 +15,17 @@ internal static class SqbFile
 	/// reduces to a bool.
 	/// </summary>
 	[System.Runtime.InteropServices.DllImport("GalvaTec.dll", CharSet=System.Runtime.InteropServices.CharSet.Unicode, EntryPoint="DoConvertStandalone")]
-	private static extern int DoConvertStandalone(string sourcePath, string targetPath, string password, System.Text.StringBuilder message, int firstOption, int secondOption);
+	private static extern int DoConvertStandalone(string sourcePath, string targetPath, string password, System.Text.StringBuilder message, int overwrite, int toSqb);
 
-	public static bool ConvertFile(string sourcePath, string targetPath, string password, bool firstOption, bool secondOption, out string message)
+	public static bool ConvertFile(string sourcePath, string targetPath, string password, bool overwrite, bool toSqb, out string message)
 	{
 		// The capacity is the room the native call gets for its message text; StringBuilder is
 		// marshalled as a writable buffer of this size.
 		System.Text.StringBuilder messageBuilder = new System.Text.StringBuilder(65535);
-		int result = DoConvertStandalone(sourcePath, targetPath, password, messageBuilder, firstOption ? 1 : 0, secondOption ? 1 : 0);
+		int result = DoConvertStandalone(sourcePath, targetPath, password, messageBuilder, overwrite ? 1 : 0, toSqb ? 1 : 0);
 		message = messageBuilder.ToString();
 		// Any nonzero native result is reported as true; zero is false.
-		return !(result == 0);
+		return result != 0;
 	}
 
 	/// <summary>
@@ -43,10 +43,10 @@ internal static class SqbFile
 		{
 			using (System.IO.FileStream stream = System.IO.File.OpenRead(fileName))
 			{
-				byte[] array = new byte[1024];
+				byte[] header = new byte[1024];
 				// Files shorter than 1024 bytes, or a short read, are treated as NotSqbFile rather
 				// than ReadError.
-				if (stream.Length < 1024L || stream.Read(array, 0, 1024) != 1024)
+				if (stream.Length < 1024L || stream.Read(header, 0, 1024) != 1024)
 				{
 					return SqbFileType.NotSqbFile;
 				}
@@ -54,9 +54,9 @@ internal static class SqbFile
 				byte[] fileSignature = System.Text.Encoding.ASCII.GetBytes("SSBF");
 				// The marker at offset 507 decides the branch. A file with a matching marker there
 				// but not at offset 0 is Unsupported or NotSqbFile, never Valid.
-				if (SqbFile.MatchesSignature(array, 507, encryptedSignature))
+				if (SqbFile.MatchesSignature(header, 507, encryptedSignature))
 				{
-					if (SqbFile.MatchesSignature(array, 0, encryptedSignature))
+					if (SqbFile.MatchesSignature(header, 0, encryptedSignature))
 					{
 						return SqbFileType.Valid;
 					}
@@ -64,19 +64,19 @@ internal static class SqbFile
 				}
 				else
 				{
-					if (SqbFile.MatchesSignature(array, 507, fileSignature))
+					if (SqbFile.MatchesSignature(header, 507, fileSignature))
 					{
 						// Only the plain "SSBF" branch checks these two bytes: a value above 60
 						// gives NewerVersion, and a nonzero second byte gives Unsupported.
-						if (array[981] > 60)
+						if (header[981] > 60)
 						{
 							return SqbFileType.NewerVersion;
 						}
-						if (array[982] > 0)
+						if (header[982] > 0)
 						{
 							return SqbFileType.Unsupported;
 						}
-						if (SqbFile.MatchesSignature(array, 0, fileSignature))
+						if (SqbFile.MatchesSignature(header, 0, fileSignature))
 						{
 							return SqbFileType.Valid;
 						}
@@ -99,22 +99,19 @@ internal static class SqbFile
 	/// </summary>
 	private static bool MatchesSignature(byte[] buffer, int offset, byte[] signature)
 	{
-		if ((int)buffer[offset] != signature.Length)
+		if (buffer[offset] != signature.Length)
 		{
 			return false;
 		}
 		offset++;
-		checked
+		for (int i = 0; i < signature.Length; i++)
 		{
-			for (int i = 0; i < signature.Length; i++)
+			if (buffer[offset] != signature[i])
 			{
-				if (buffer[offset] != signature[i])
-				{
-					return false;
-				}
-				offset++;
+				return false;
 			}
-			return true;
+			offset++;
 		}
+		return true;
 	}
 }
