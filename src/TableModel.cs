@@ -3,24 +3,10 @@
 /// </summary>
 internal abstract class TableModel : CellModelBase
 {
-	private RowCountChangedHandler rowCountChanged;
 	public abstract int GetColumnCount();
 	public abstract int GetRowCount();
 	public abstract object GetValueForCell(int col, int row);
-	public event RowCountChangedHandler RowCountChanged
-	{
-		// Synchronized accessors lock on the instance while handlers are added or removed.
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		add
-		{
-			this.rowCountChanged += value;
-		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		remove
-		{
-			this.rowCountChanged -= value;
-		}
-	}
+	public event RowCountChangedHandler RowCountChanged;
 	public virtual System.Drawing.Image GetImageForCell(int col, int row)
 	{
 		return null;
@@ -36,9 +22,9 @@ internal abstract class TableModel : CellModelBase
 	/// </summary>
 	public virtual void FireRowCountChanged()
 	{
-		if (this.rowCountChanged != null)
+		if (this.RowCountChanged != null)
 		{
-			this.rowCountChanged();
+			this.RowCountChanged();
 		}
 	}
 }
