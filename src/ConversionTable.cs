@@ -1,10 +1,10 @@
 internal class ConversionTable : TableModel, System.Collections.Generic.IEnumerable<ConversionItem>, System.Collections.IEnumerable
 {
 	private static System.Drawing.Image headerImage = SQBConverterGUI.Properties.Resources.f();
-	private static System.Drawing.Image firstStatusImage = SQBConverterGUI.Properties.Resources.h();
-	private static System.Drawing.Image secondStatusImage = SQBConverterGUI.Properties.Resources.b();
-	private static System.Drawing.Image thirdStatusImage = SQBConverterGUI.Properties.Resources.c();
-	private static System.Drawing.Image fourthStatusImage = SQBConverterGUI.Properties.Resources.a();
+	private static System.Drawing.Image readyImage = SQBConverterGUI.Properties.Resources.h();
+	private static System.Drawing.Image convertedImage = SQBConverterGUI.Properties.Resources.b();
+	private static System.Drawing.Image errorImage = SQBConverterGUI.Properties.Resources.c();
+	private static System.Drawing.Image cannotConvertImage = SQBConverterGUI.Properties.Resources.a();
 	private System.Collections.Generic.List<ConversionItem> items = new System.Collections.Generic.List<ConversionItem>();
 	private int sortColumn = -1;
 	private bool sortAscending = true;
@@ -83,13 +83,13 @@ internal class ConversionTable : TableModel, System.Collections.Generic.IEnumera
 		switch (item.Status)
 		{
 		case ConversionStatus.Ready:
-			return ConversionTable.firstStatusImage;
+			return ConversionTable.readyImage;
 		case ConversionStatus.Converted:
-			return ConversionTable.secondStatusImage;
+			return ConversionTable.convertedImage;
 		case ConversionStatus.Error:
-			return ConversionTable.thirdStatusImage;
+			return ConversionTable.errorImage;
 		default:
-			return ConversionTable.fourthStatusImage;
+			return ConversionTable.cannotConvertImage;
 		}
 	}
 	/// <summary>
