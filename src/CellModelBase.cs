@@ -6,5 +6,5 @@ internal abstract class CellModelBase
 	/// <summary>
 	/// Returns the column's title and fills in how the column is sorted and shown.
 	/// </summary>
-	public abstract string GetColumnDescription(int colInx, ref ColumnDescriptor type);
+	public abstract string GetColumnDescription(int colInx, ref ColumnDescriptor descriptor);
 }

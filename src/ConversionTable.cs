@@ -24,17 +24,17 @@ internal class ConversionTable : TableModel, System.Collections.Generic.IEnumera
 	/// Column 0 carries the header image and a single-space title. Indexes outside 0 to 3 return an
 	/// empty title.
 	/// </summary>
-	public override string GetColumnDescription(int colInx, ref ColumnDescriptor type)
+	public override string GetColumnDescription(int colInx, ref ColumnDescriptor descriptor)
 	{
-		type.a(System.Windows.Forms.DataGridViewColumnSortMode.Automatic);
+		descriptor.a(System.Windows.Forms.DataGridViewColumnSortMode.Automatic);
 		switch (colInx)
 		{
 		case 0:
-			type.a(1);
-			type.a(ConversionTable.headerImage);
+			descriptor.a(ColumnDescriptor.ImageColumn);
+			descriptor.a(ConversionTable.headerImage);
 			return " ";
 		case 1:
-			type.a(1);
+			descriptor.a(ColumnDescriptor.ImageColumn);
 			return "Conversion status";
 		case 2:
 			return "File name";
