@@ -8,14 +8,6 @@ internal class ConversionTable : TableModel, System.Collections.Generic.IEnumera
 	private System.Collections.Generic.List<ConversionItem> items = new System.Collections.Generic.List<ConversionItem>();
 	private int sortColumn = -1;
 	private bool sortAscending = true;
-	private static System.Comparison<ConversionItem> selectedComparison;
-	private static System.Comparison<ConversionItem> statusComparison;
-	private static System.Comparison<ConversionItem> fileNameComparison;
-	private static System.Comparison<ConversionItem> convertedFileNameComparison;
-	private static System.Comparison<ConversionItem> selectedDescendingComparison;
-	private static System.Comparison<ConversionItem> statusDescendingComparison;
-	private static System.Comparison<ConversionItem> fileNameDescendingComparison;
-	private static System.Comparison<ConversionItem> convertedFileNameDescendingComparison;
 	public override int GetColumnCount()
 	{
 		return 4;
@@ -122,34 +114,16 @@ internal class ConversionTable : TableModel, System.Collections.Generic.IEnumera
 			switch (col)
 			{
 			case 0:
-				// Comparison delegates are created once and cached in static fields shared by all
-				// tables.
-				if (ConversionTable.selectedComparison == null)
-				{
-					ConversionTable.selectedComparison = new System.Comparison<ConversionItem>(ConversionTable.CompareSelected);
-				}
-				this.items.Sort(ConversionTable.selectedComparison);
+				this.items.Sort(ConversionTable.CompareSelected);
 				break;
 			case 1:
-				if (ConversionTable.statusComparison == null)
-				{
-					ConversionTable.statusComparison = new System.Comparison<ConversionItem>(ConversionTable.CompareStatus);
-				}
-				this.items.Sort(ConversionTable.statusComparison);
+				this.items.Sort(ConversionTable.CompareStatus);
 				break;
 			case 2:
-				if (ConversionTable.fileNameComparison == null)
-				{
-					ConversionTable.fileNameComparison = new System.Comparison<ConversionItem>(ConversionTable.CompareFileName);
-				}
-				this.items.Sort(ConversionTable.fileNameComparison);
+				this.items.Sort(ConversionTable.CompareFileName);
 				break;
 			case 3:
-				if (ConversionTable.convertedFileNameComparison == null)
-				{
-					ConversionTable.convertedFileNameComparison = new System.Comparison<ConversionItem>(ConversionTable.CompareConvertedFileName);
-				}
-				this.items.Sort(ConversionTable.convertedFileNameComparison);
+				this.items.Sort(ConversionTable.CompareConvertedFileName);
 				break;
 			}
 			return;
@@ -157,32 +131,16 @@ internal class ConversionTable : TableModel, System.Collections.Generic.IEnumera
 		switch (col)
 		{
 		case 0:
-			if (ConversionTable.selectedDescendingComparison == null)
-			{
-				ConversionTable.selectedDescendingComparison = new System.Comparison<ConversionItem>(ConversionTable.CompareSelectedDescending);
-			}
-			this.items.Sort(ConversionTable.selectedDescendingComparison);
+			this.items.Sort(ConversionTable.CompareSelectedDescending);
 			break;
 		case 1:
-			if (ConversionTable.statusDescendingComparison == null)
-			{
-				ConversionTable.statusDescendingComparison = new System.Comparison<ConversionItem>(ConversionTable.CompareStatusDescending);
-			}
-			this.items.Sort(ConversionTable.statusDescendingComparison);
+			this.items.Sort(ConversionTable.CompareStatusDescending);
 			break;
 		case 2:
-			if (ConversionTable.fileNameDescendingComparison == null)
-			{
-				ConversionTable.fileNameDescendingComparison = new System.Comparison<ConversionItem>(ConversionTable.CompareFileNameDescending);
-			}
-			this.items.Sort(ConversionTable.fileNameDescendingComparison);
+			this.items.Sort(ConversionTable.CompareFileNameDescending);
 			break;
 		case 3:
-			if (ConversionTable.convertedFileNameDescendingComparison == null)
-			{
-				ConversionTable.convertedFileNameDescendingComparison = new System.Comparison<ConversionItem>(ConversionTable.CompareConvertedFileNameDescending);
-			}
-			this.items.Sort(ConversionTable.convertedFileNameDescendingComparison);
+			this.items.Sort(ConversionTable.CompareConvertedFileNameDescending);
 			break;
 		}
 	}
