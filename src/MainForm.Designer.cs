@@ -500,6 +500,6 @@ partial class MainForm
         // force selection to it's update
         m_tableFiles_SelectionChanged(null, null);
 
-        m_filenames.RowCountChanged += DisableTable;
+        m_filenames.RowCountChanged += m_filenames_RowCountChanged;
     }
 }

@@ -44,7 +44,7 @@ internal partial class MainForm : Form
     /// <summary>
     /// The number of files in the table has changed.
     /// </summary>
-    private void DisableTable()
+    private void m_filenames_RowCountChanged()
     {
         EnableConvertIfRequired();
     }
