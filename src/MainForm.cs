@@ -185,9 +185,7 @@ internal partial class MainForm : Form
                     errors++;
                 }
 
-                var message = current == 1
-                        ? string.Format("Converting {0} of {1} files.", current, filesToDo.Count)
-                        : string.Format("Converting {0} of {1} files.", current, filesToDo.Count);
+                var message = string.Format("Converting {0} of {1} files.", current, filesToDo.Count);
 
                 if (errors > 0)
                 {
