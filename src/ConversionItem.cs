@@ -1,4 +1,4 @@
-internal partial class ConversionItem
+internal class ConversionItem
 {
 	/// <summary>
 	/// The text fields start empty, not null, so string comparisons on them do not fail on a fresh
