@@ -207,20 +207,20 @@ internal partial class MainForm : Form
                 ++current;
             }
 
-            string message2;
+            string summary;
             if (processed != 0)
             {
-                message2 = string.Format(Resources.FilesConvertedMessage, processed, filesToDo.Count);
+                summary = string.Format(Resources.FilesConvertedMessage, processed, filesToDo.Count);
             }
             else
             {
-                message2 = Resources.NoFilesConvertedMessage;
+                summary = Resources.NoFilesConvertedMessage;
             }
             // Once every file has been processed, the dialog's cancel button is turned into a
             // Close button that returns OK.
             BeginInvoke((MethodInvoker)delegate
                                 {
-                                    dia.ConvertingLabel.Text = message2;
+                                    dia.ConvertingLabel.Text = summary;
                                     dia.CancelButton.DialogResult = DialogResult.OK;
                                     dia.AcceptButton = dia.CancelButton;
                                     dia.BtnCancel.Text = "Close";
